@@ -192,6 +192,11 @@ namespace BraroLio
 				ManifestProgressBar.Value = 100;
 			}
 			this.UpdateButtonState();
+			// "Close this window when finished uploading" closes it once an upload ends without
+			// an error; the last results were handled before this report.
+			if(status.State == ThreadTest.Common.ParallelProcessState.Completed && !status.HasError && BraroLio.Properties.Settings.Default.Closed) {
+				this.Close();
+			}
 		}
 		
 		private void UploadManifestStatusChanged(ManifestUploadProgress status)

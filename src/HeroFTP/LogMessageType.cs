@@ -1,0 +1,9 @@
+namespace HeroFTP
+{
+	public enum LogMessageType
+	{
+		Succeeded,
+		Confirmed,
+		Failed
+	}
+}

@@ -1,0 +1,10 @@
+namespace ThreadTest.Common
+{
+	public enum ParallelProcessState
+	{
+		Idle,
+		Running,
+		Paused,
+		Completed
+	}
+}
