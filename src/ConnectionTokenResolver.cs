@@ -6,12 +6,12 @@ namespace BraroLio
 {
     public class ConnectionTokenResolver
     {
-        public int TokePassFailCode { get; set; }
-        public string CurrntTime { get; set; }
+        public int TokenPassFailCode { get; set; }
+        public string CurrentTime { get; set; }
         public string Parameters { get; set; }
         public string Method { get; set; }
         public string PassValues { get; set; }
-        public string ConnentTo { get; set; }
+        public string ConnectTo { get; set; }
         public string Username { get; set; }
         public string Password { get; set; }
         public string RawData { get; set; }
@@ -22,7 +22,7 @@ namespace BraroLio
         /// <summary>
         /// Returns true when parsing failed and ErrorMessage is set; false means success.
         /// </summary>
-        public bool Resovle(Stream stream)
+        public bool Resolve(Stream stream)
         {
             var reader = new StreamReader(stream, Encoding.UTF8);
             var response = reader.ReadToEnd();
@@ -45,7 +45,7 @@ namespace BraroLio
             {
                 // An empty, non-numeric or out-of-range first field throws and is reported as an
                 // error.
-                TokePassFailCode = Convert.ToInt32(tokenStringArray[0].Trim());
+                TokenPassFailCode = Convert.ToInt32(tokenStringArray[0].Trim());
             }
             catch
             {
@@ -59,7 +59,7 @@ namespace BraroLio
             Result = tokenStringArray[3].Trim();
 
             // Set only after a successful parse.
-            CurrntTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            CurrentTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             Method = "POST";
             RawData = response;
             Parameters = "pmid , pswd";

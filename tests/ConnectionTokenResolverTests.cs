@@ -9,7 +9,7 @@ namespace BraroLio.Tests
 		private static ConnectionTokenResolver Resolve(string response, bool failed)
 		{
 			ConnectionTokenResolver resolver = new ConnectionTokenResolver();
-			Assert.Equal(failed, resolver.Resovle(new MemoryStream(Encoding.UTF8.GetBytes(response))));
+			Assert.Equal(failed, resolver.Resolve(new MemoryStream(Encoding.UTF8.GetBytes(response))));
 			return resolver;
 		}
 
@@ -26,7 +26,7 @@ namespace BraroLio.Tests
 		public void AnAnswerGivesTheCodeTheTokenAndTheResult()
 		{
 			ConnectionTokenResolver resolver = Resolve(" 2 |time| token |Refused|more", false);
-			Assert.Equal(2, resolver.TokePassFailCode);
+			Assert.Equal(2, resolver.TokenPassFailCode);
 			Assert.Equal("token", resolver.TokenString);
 			Assert.Equal("Refused", resolver.Result);
 		}

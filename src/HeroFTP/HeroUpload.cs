@@ -140,13 +140,13 @@ namespace HeroFTP
 			ConnectionTokenResolver resolver = new ConnectionTokenResolver();
 			resolver.Username = this.Username;
 			resolver.Password = this.Password;
-			resolver.ConnentTo = Settings.Default.TokenUrl;
+			resolver.ConnectTo = Settings.Default.TokenUrl;
 			try
 			{
 				using(WebClient client = new WebClient())
 				{
-					byte[] answer = client.UploadValues(resolver.ConnentTo, "POST", values);
-					if(resolver.Resovle(new MemoryStream(answer)))
+					byte[] answer = client.UploadValues(resolver.ConnectTo, "POST", values);
+					if(resolver.Resolve(new MemoryStream(answer)))
 					{
 						return resolver.GetErrorMessage();
 					}
@@ -156,7 +156,7 @@ namespace HeroFTP
 			{
 				return "Cannot reach the upload server. " + ex.Message;
 			}
-			if(resolver.TokePassFailCode != 0)
+			if(resolver.TokenPassFailCode != 0)
 			{
 				return resolver.Result;
 			}
