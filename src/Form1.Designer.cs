@@ -65,7 +65,7 @@ namespace BraroLio
 			this.StartButton.TabIndex = 1;
 			this.StartButton.Text = "Start";
 			this.StartButton.UseVisualStyleBackColor = true;
-			this.StartButton.Click += new System.EventHandler(this.button1_Click);
+			this.StartButton.Click += new System.EventHandler(this.StartButton_Click);
 			// 
 			// CurrentFileName
 			// 

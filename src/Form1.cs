@@ -8,9 +8,9 @@ namespace BraroLio
 	public partial class Form1
 	{
 
-		public Form1(string manifest, string username, string passWord, bool isStandAlone)
+		public Form1(string manifest, string username, string password, bool isStandAlone)
 		{
-			// ReadnewConfig runs after InitializeComponent because it writes to the check boxes.
+			// ReadNewConfig runs after InitializeComponent because it writes to the check boxes.
 			// Setting Checked there raises their CheckedChanged handlers, which save the same
 			// values back.
 			this.InitializeComponent();
@@ -18,11 +18,11 @@ namespace BraroLio
             // Read the global settings.
             //
 
-            ReadnewConfig();
+            ReadNewConfig();
 
 			this.ManifestPath = manifest;
 			this.Username = username;
-			this.Password = passWord;
+			this.Password = password;
 			this.IsStandAlone = isStandAlone;
 			this.Pmid.Text = "Username: " + username;
 			this.ManifestFilePath.Text = manifest;
@@ -250,7 +250,7 @@ namespace BraroLio
 			this.UpdateButtonState();
 		}
 		
-		private void button1_Click(System.Object sender, System.EventArgs e)
+		private void StartButton_Click(System.Object sender, System.EventArgs e)
 		{
 			this.StartOrClose();
 		}
@@ -327,14 +327,14 @@ namespace BraroLio
 		{
 			// Invoke runs the handler swap on the UI thread, so this method can be called from
 			// another thread.
-			System.Windows.Forms.MethodInvoker method = new System.Windows.Forms.MethodInvoker(this.DisableButtonClcik);
+			System.Windows.Forms.MethodInvoker method = new System.Windows.Forms.MethodInvoker(this.DisableButtonClick);
 			this.Invoke(method);
 		}
 		
-		private void DisableButtonClcik()
+		private void DisableButtonClick()
 		{
 			// From then on the Start button ends the whole process instead of starting an upload.
-			this.StartButton.Click -= this.button1_Click;
+			this.StartButton.Click -= this.StartButton_Click;
 			this.StartButton.Click += this.CloseApp_Click;
 			
 		}
@@ -343,7 +343,7 @@ namespace BraroLio
 		{
 			System.Environment.Exit(0);
 		}
-		public void ReadnewConfig()
+		public void ReadNewConfig()
 		{
             
 
