@@ -115,8 +115,7 @@ namespace BraroLio
 		
 		private void UpdateButtonState()
 		{
-			bool state = (	UploadManager.UploadingState == ThreadTest.Common.ParallelProcessState.Completed);
-			if(state)
+			if(UploadManager.UploadingState == ThreadTest.Common.ParallelProcessState.Completed)
 			{
 				this.StartButton.Text = "Close";
 				this.EnableButton(this.PauseResume, false);
@@ -124,8 +123,7 @@ namespace BraroLio
 			}
 			else
 			{
-				state = (UploadManager.UploadingState == ThreadTest.Common.ParallelProcessState.Idle);
-				if(state)
+				if(UploadManager.UploadingState == ThreadTest.Common.ParallelProcessState.Idle)
 				{
 				 this.StartButton.Text = "Start";
 				 this.EnableButton(this.PauseResume, false);
@@ -153,16 +151,14 @@ namespace BraroLio
 		{
 			// Once the process has terminated, the Start button closes the window (see
 			// StartOrClose), so nothing restarts here.
-			bool state = (UploadManager.Status.ProcessTerminated);
-			if(state)
+			if(UploadManager.Status.ProcessTerminated)
 			{
 				return;
 			}
 				
 				// Run is called only when nothing is running, so a second press during an upload
 				// does nothing.
-				state = (!UploadManager.Status.ProcessRunning);
-				if(state)
+				if(!UploadManager.Status.ProcessRunning)
 				{
 					UploadManager.Username = this.Username;
 					UploadManager.Password = this.Password;
@@ -187,9 +183,9 @@ namespace BraroLio
 		{
 			this.UpdateSummaryTextBox(true);
 			if(status.State == ThreadTest.Common.ParallelProcessState.Completed) {
-				// On completion the manifest bar is forced to 100, because the last percentage
-				// report can stop short of it.
-				ManifestProgressBar.Value = 100;
+				// On completion the manifest bar is forced to its maximum, because the last
+				// percentage report can stop short of it.
+				ManifestProgressBar.Value = ManifestProgressBar.Maximum;
 			}
 			this.UpdateButtonState();
 			// "Close this window when finished uploading" closes it once an upload ends without
@@ -244,7 +240,7 @@ namespace BraroLio
 		
 		private void UploadFileProgressChanged(FileUploadProgress status)
 		{
-			this.FileProgressBar.Value =Convert.ToInt32(status.PercentCompleted);
+			this.FileProgressBar.Value = status.PercentCompleted;
 			this.CurrentFileName.Text = status.Description;
 			this.FilePercentageLabel.Text = status.PercentCompleted + "%";
 			this.UpdateButtonState();
@@ -327,8 +323,7 @@ namespace BraroLio
 		{
 			// Invoke runs the handler swap on the UI thread, so this method can be called from
 			// another thread.
-			System.Windows.Forms.MethodInvoker method = new System.Windows.Forms.MethodInvoker(this.DisableButtonClick);
-			this.Invoke(method);
+			this.Invoke(new System.Windows.Forms.MethodInvoker(this.DisableButtonClick));
 		}
 		
 		private void DisableButtonClick()
