@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -45,25 +46,28 @@ namespace BraroLio.Tests
 		{
 			string big = _server.NewFile(1536 * 1024);
 			string small = _server.NewFile(1000);
+			// Listed through a symbolic link, the file is measured and sent by its target.
+			string link = small + ".link";
+			Process.Start("ln", "-s " + small + " " + link).WaitForExit();
 			string missing = Path.Combine(_server.Files, "missing.bin");
-			string manifest = _server.NewManifest(big, missing, small);
+			string manifest = _server.NewManifest(big, missing, link);
 
 			List<ManifestUploadProgress> reports = RunToEnd(NewUpload(manifest, UploadServer.Password));
 
 			Assert.Equal(new[] { LogMessageType.Succeeded, LogMessageType.Failed, LogMessageType.Succeeded }, reports.Select(r => r.MessageType).ToArray());
 			Assert.Equal(missing, reports[1].LogFilePath);
 			Assert.Equal(File.ReadAllBytes(big), File.ReadAllBytes(_server.Received(big)));
-			Assert.Equal(File.ReadAllBytes(small), File.ReadAllBytes(_server.Received(small)));
+			Assert.Equal(File.ReadAllBytes(small), File.ReadAllBytes(_server.Received(link)));
 			Assert.Equal(100, reports.Last().PercentCompleted);
 			Assert.Equal(1536 * 1024 + 1000, reports.Last().BytesProcessed);
 			Assert.Equal(reports.Last().BytesToProcess, reports.Last().BytesProcessed);
 
 			// A file of the same name but another length on the server is sent again.
-			File.WriteAllBytes(_server.Received(small), new byte[10]);
+			File.WriteAllBytes(_server.Received(link), new byte[10]);
 			reports = RunToEnd(NewUpload(manifest, UploadServer.Password));
 
 			Assert.Equal(new[] { LogMessageType.Confirmed, LogMessageType.Failed, LogMessageType.Succeeded }, reports.Select(r => r.MessageType).ToArray());
-			Assert.Equal(File.ReadAllBytes(small), File.ReadAllBytes(_server.Received(small)));
+			Assert.Equal(File.ReadAllBytes(small), File.ReadAllBytes(_server.Received(link)));
 		}
 
 		[Theory]

@@ -169,7 +169,14 @@ namespace HeroFTP
 			long bytesToProcess = 0;
 			foreach(string path in this.UploadManifest.Records)
 			{
-				bytesToProcess += File.Exists(path) ? new FileInfo(path).Length : 0;
+				try
+				{
+					bytesToProcess += FileLength(path);
+				}
+				catch(Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+				{
+					// A file that can't be read fails in its turn and adds nothing here.
+				}
 			}
 			long bytesProcessed = 0;
 			int recordsProcessed = 0;
@@ -180,7 +187,7 @@ namespace HeroFTP
 				progress.LogFilePath = path;
 				try
 				{
-					long length = new FileInfo(path).Length;
+					long length = FileLength(path);
 					bytesProcessed += length;
 					Uri target = new Uri(new Uri(Settings.Default.FtpUrl), Uri.EscapeDataString(Path.GetFileName(path)));
 					if(this.RemoteSize(target) == length)
@@ -208,6 +215,18 @@ namespace HeroFTP
 					? 100L * recordsProcessed / this.UploadManifest.Records.Count
 					: 100L * bytesProcessed / bytesToProcess);
 				this.ManifestProgressCallback.Raise(progress);
+			}
+		}
+
+		/// <summary>
+		/// The length of what reading the file gives. Mono's FileInfo gives a symbolic link's own
+		/// length instead of its target's.
+		/// </summary>
+		private static long FileLength(string path)
+		{
+			using(FileStream file = File.OpenRead(path))
+			{
+				return file.Length;
 			}
 		}
 
